@@ -202,7 +202,7 @@ namespace Zallanex.Electric.Unity
 
         void IUnityRuntimeFrameWrapper.Dispose( bool bforce )
         {
-            this.Dispose(true);
+            this.Dispose(bforce);
         }
 
         void IUnityRuntimeFrameWrapper.Start( IUnityEnvironmentInterface environment, IUnityUserInformationInstance userInfo, IUnitytLogEventListenerInterface logEventListener )
