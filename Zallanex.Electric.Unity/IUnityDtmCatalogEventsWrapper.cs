@@ -5,8 +5,6 @@
  */
 using System;
 using System.Runtime.InteropServices;
-using System.Security.Cryptography.X509Certificates;
-using System.Security.Principal;
 
 using OEMFDTContainer.Runtime;
 

@@ -4,7 +4,6 @@
  */
 using System;
 using System.Runtime.InteropServices;
-using System.Runtime.Remoting;
 
 using OEMFDTContainer.Runtime;
 using OEMFDTContainer.Runtime.Callbacks;
