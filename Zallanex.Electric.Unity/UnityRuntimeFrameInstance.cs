@@ -112,15 +112,15 @@ namespace Zallanex.Electric.Unity
         /// </summary>
         string LoadAndCustomizeRuntimeFrameConfigFile( string strDtmSchemaPath )
         {
-            XmlDocument runtimeFramConfigDoc = new XmlDocument();
-            runtimeFramConfigDoc.Load( m_runtimeConfigFilePath );
-            if( null == runtimeFramConfigDoc )
+            XmlDocument runtimeFrameConfigDoc = new XmlDocument();
+            runtimeFrameConfigDoc.Load( m_runtimeConfigFilePath );
+            if( null == runtimeFrameConfigDoc )
             {
                 throw new ApplicationException( Resources.Err_RuntimeConfig_File_Load );
             }
 
             //Update the path containing all XML schema files.
-            XmlNode schemaPathNode = runtimeFramConfigDoc.SelectSingleNode( cs_runtimeframe_schema_path );
+            XmlNode schemaPathNode = runtimeFrameConfigDoc.SelectSingleNode( cs_runtimeframe_schema_path );
             // A config file without the directorypaths entry is rejected rather than left to the
             // runtime.
             if( null == schemaPathNode )
@@ -140,7 +140,7 @@ namespace Zallanex.Electric.Unity
 
             // The whole modified document is returned as one string for the RuntimeFrame
             // constructor.
-            return runtimeFramConfigDoc.OuterXml;
+            return runtimeFrameConfigDoc.OuterXml;
         }
 
 
@@ -150,13 +150,13 @@ namespace Zallanex.Electric.Unity
         /// folder, then the built-in default. A null or empty caller folder fails Directory.Exists
         /// and is skipped.
         /// </summary>
-        string DtmCatalogSchemaPathManagement( string path, string strDefaultDtmSchemaPath )
+        string DtmCatalogSchemaPathManagement( string path, string strDtmSchemaPath )
         {
             string strSchemaPath = null;
 
-            if( Directory.Exists( strDefaultDtmSchemaPath ) )
+            if( Directory.Exists( strDtmSchemaPath ) )
             {
-                return strDefaultDtmSchemaPath;
+                return strDtmSchemaPath;
             }
 
             if( Directory.Exists( path ) )
@@ -169,10 +169,9 @@ namespace Zallanex.Electric.Unity
             if( false == Path.IsPathRooted( path ) )
             {
                 //modifying the relative DTM catalog path (.\DTMCatalog\DTMCatalog.xml) to a full path name
-                char[] arr = { '.' };
                 // Strips every leading dot, so .\FDT XML Schemas becomes \FDT XML Schemas, which
                 // becomes C:\App\FDT XML Schemas when this assembly is in C:\App.
-                path = path.TrimStart( arr );
+                path = path.TrimStart( '.' );
 
                 //based on the folder containing the exe.
                 strSchemaPath = Path.GetDirectoryName( Assembly.GetExecutingAssembly().Location ) + path;
@@ -220,12 +219,8 @@ namespace Zallanex.Electric.Unity
         {
             try
             {
-                DataAccessModeEnum requestedAccessModeCast = ConvertUnityDataAccessModeEnum( requestedAccessMode );
-
-                IDTMCatalog dtmcat = m_runtimeFrame.GetDTMCatalog( requestedAccessModeCast, (UserInformation)userInfo, (ILogEventListener)logEventListener );
-                
-                UnityDtmCatalogObject dtmCatalogObj = new UnityDtmCatalogObject( dtmcat );
-                return dtmCatalogObj;
+                IDTMCatalog dtmcat = m_runtimeFrame.GetDTMCatalog( ConvertUnityDataAccessModeEnum( requestedAccessMode ), (UserInformation)userInfo, (ILogEventListener)logEventListener );
+                return new UnityDtmCatalogObject( dtmcat );
             }
             catch( Exception e )
             {
