@@ -125,10 +125,9 @@ namespace Zallanex.Electric.Unity
 
             set
             {
-                UnityUserRoleEnum unityRoleEnum = value;
                 // Translated by member name, not by number, because UnityUserRoleEnum has its own
                 // numbering starting at 1.
-                switch (unityRoleEnum)
+                switch (value)
                 {
                     case UnityUserRoleEnum.administrator:
                         this.UserRole = UserRoleEnum.administrator;
@@ -163,8 +162,7 @@ namespace Zallanex.Electric.Unity
         {
             set
             {
-                UnityOperationPhaseEnum opPhase = value;
-                switch (opPhase)
+                switch (value)
                 {
                     case UnityOperationPhaseEnum.engineering:
                         this.OperationPhase = OperationPhaseEnum.engineering;
@@ -196,7 +194,7 @@ namespace Zallanex.Electric.Unity
         {
             // A null wrapper casts to null and is caught by the check below; a non-null object
             // that is not an FDTVersion throws InvalidCastException on this line instead.
-            OEMFDTContainer.Runtime.FDTVersion fdtversion = (OEMFDTContainer.Runtime.FDTVersion)unityfdtversion;
+            FDTVersion fdtversion = (FDTVersion)unityfdtversion;
 
             if (fdtversion == null)
             {
