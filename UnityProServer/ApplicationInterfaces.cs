@@ -20,7 +20,7 @@ namespace UnityProServer
     /// externs and holds no state of its own. Add carries DispId 0 and is the DefaultMember, so
     /// late-bound default calls land on it.
     /// </summary>
-    [ComImport, Guid("554EAE51-4F5B-11D5-88F1-00062926BB4F"), DefaultMember("Add"), ClassInterface((short) 0), TypeLibType((short) 2)]
+    [ComImport, Guid("554EAE51-4F5B-11D5-88F1-00062926BB4F"), DefaultMember("Add"), ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FCanCreate)]
     public class FctModulesClass : IFctModules, FctModules, System.Collections.IEnumerable
     {
         /// <summary>
@@ -68,7 +68,7 @@ namespace UnityProServer
         public virtual extern void Move([In] int IndexKeyFrom, [In] int IndexKeyTo);
     }
 
-    [ComImport, TypeLibType((short) 0x1040), Guid("976E88E4-4684-11D4-8215-00104B448E0B")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable), Guid("976E88E4-4684-11D4-8215-00104B448E0B")]
     public interface IApplication
     {
         /// <summary>
@@ -165,7 +165,7 @@ namespace UnityProServer
     /// A bus offers the same main/extended checks, editor display and export as IConfNode, declared
     /// with the same DispIds, 7 to 11.
     /// </summary>
-    [ComImport, TypeLibType((short) 0x1040), Guid("07BC0875-8488-4FA4-9502-C19E0D9A1443"), DefaultMember("Name")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable), Guid("07BC0875-8488-4FA4-9502-C19E0D9A1443"), DefaultMember("Name")]
     public interface IBus
     {
         /// <summary>
@@ -193,7 +193,7 @@ namespace UnityProServer
     /// DeleteChild and ReplaceChild use that pair to name the slot, and the IEnumerable base lets
     /// foreach walk the collection.
     /// </summary>
-    [ComImport, TypeLibType((short) 0x1040), Guid("601680D3-CDE5-4A5D-A258-504B5199121E")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable), Guid("601680D3-CDE5-4A5D-A258-504B5199121E")]
     public interface IBuses : System.Collections.IEnumerable
     {
         /// <summary>
@@ -238,7 +238,7 @@ namespace UnityProServer
     /// returns the next level as IConfNodes, so walking the tree repeats that call on each child.
     /// Name is the default member and sits at DispId 0.
     /// </summary>
-    [ComImport, DefaultMember("Name"), TypeLibType((short) 0x40), Guid("1ED6B57B-0B67-4148-BE59-0642CCDD535F"), InterfaceType((short) 1)]
+    [ComImport, DefaultMember("Name"), TypeLibType(TypeLibTypeFlags.FDual), Guid("1ED6B57B-0B67-4148-BE59-0642CCDD535F"), InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
     public interface IConfNode
     {
         [DispId(0)]

@@ -17,11 +17,11 @@ namespace UnityProServer
 {
     /// <summary>
     /// With ComImport, `new DfbsClass()` creates the COM class with this Guid as its class id.
-    /// TypeLibType 2 is the creatable flag, ClassInterface 0 means no extra class interface is
+    /// FCanCreate makes it creatable, ClassInterfaceType.None means no extra class interface is
     /// generated, and DefaultMember marks Count as the member late-bound callers reach without a
     /// name.
     /// </summary>
-    [ComImport, DefaultMember("Count"), TypeLibType((short) 2), Guid("92A2EDD7-1A24-11D5-B23A-0002553484A6"), ClassInterface((short)0)]
+    [ComImport, DefaultMember("Count"), TypeLibType(TypeLibTypeFlags.FCanCreate), Guid("92A2EDD7-1A24-11D5-B23A-0002553484A6"), ClassInterface(ClassInterfaceType.None)]
     public class DfbsClass : IDfbs, Dfbs, IEnumerable
     {
         /// <summary>
@@ -53,7 +53,7 @@ namespace UnityProServer
         /// restricted. The custom marshaler wraps the server's IEnumVARIANT as an IEnumerator,
         /// which lets foreach walk the collection; each element arrives as object and must be cast.
         /// </summary>
-        [DispId(-4), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), TypeLibFunc((short) 0x40)] [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType="System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
+        [DispId(-4), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), TypeLibFunc(TypeLibFuncFlags.FHidden)] [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType="System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
         public virtual extern IEnumerator GetEnumerator();
         /// <summary>
         /// Behaves as a call to Import that also passes an epsrImportOption; omitting it sends
@@ -67,7 +67,7 @@ namespace UnityProServer
     /// Not a collection: it has no DefaultMember and no IEnumerable, only actions for generating,
     /// printing and editing.
     /// </summary>
-    [ComImport, Guid("7CE218B1-21E4-11D5-B23C-0002553484A6"), TypeLibType((short) 2), ClassInterface((short) 0)]
+    [ComImport, Guid("7CE218B1-21E4-11D5-B23C-0002553484A6"), TypeLibType(TypeLibTypeFlags.FCanCreate), ClassInterface(ClassInterfaceType.None)]
     public class DocumentationClass : IDocumentation, Documentation
     {
         /// <summary>
@@ -111,7 +111,7 @@ namespace UnityProServer
     /// treat this object as a generic node. DefaultMember names Name, which this class exposes only
     /// through IConfNode.
     /// </summary>
-    [ComImport, Guid("67F14FF0-32D7-4CFB-96F9-40B35350017B"), DefaultMember("Name"), ClassInterface((short)0), TypeLibType((short) 2)]
+    [ComImport, Guid("67F14FF0-32D7-4CFB-96F9-40B35350017B"), DefaultMember("Name"), ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FCanCreate)]
     public class DropClass : IDrop, Drop, IConfNode
     {
         /// <summary>
@@ -168,7 +168,7 @@ namespace UnityProServer
     /// Each public member returning Drop is matched by an explicit IConfNodes member with the same
     /// parameters that returns IConfNode instead.
     /// </summary>
-    [ClassInterface((short) 0), ComImport, Guid("CF1E4F44-83C8-4CF7-9294-CF4F961E5271"), TypeLibType((short) 2)]
+    [ClassInterface(ClassInterfaceType.None), ComImport, Guid("CF1E4F44-83C8-4CF7-9294-CF4F961E5271"), TypeLibType(TypeLibTypeFlags.FCanCreate)]
     public class DropsClass : IDrops, Drops, IConfNodes, IEnumerable
     {
         /// <summary>
@@ -254,7 +254,7 @@ namespace UnityProServer
     /// Only ListSubfields is declared here; DefaultMember marks Name as the default for late-bound
     /// callers.
     /// </summary>
-    [ComImport, DefaultMember("Name"), ClassInterface((short)0), TypeLibType((short) 2), Guid("2278ED57-C9EF-11D5-A32C-000629A2F326")]
+    [ComImport, DefaultMember("Name"), ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FCanCreate), Guid("2278ED57-C9EF-11D5-A32C-000629A2F326")]
     public class EfbClass : IEfb, Efb
     {
         /// <summary>
@@ -268,7 +268,7 @@ namespace UnityProServer
     /// <summary>
     /// Has the same lookup, change listing and enumeration as DfbsClass, but no Import or Export.
     /// </summary>
-    [ComImport, Guid("2278ED5B-C9EF-11D5-A32C-000629A2F326"), DefaultMember("Count"), ClassInterface((short)0), TypeLibType((short) 2)]
+    [ComImport, Guid("2278ED5B-C9EF-11D5-A32C-000629A2F326"), DefaultMember("Count"), ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FCanCreate)]
     public class EfbsClass : IEfbs, Efbs, IEnumerable
     {
         /// <summary>
@@ -278,14 +278,14 @@ namespace UnityProServer
         public virtual extern Efb Item([In, MarshalAs(UnmanagedType.BStr)] string EfbName, [In] int Id = 0);
         [DispId(2), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] [return: MarshalAs(UnmanagedType.Struct)]
         public virtual extern object ListModifiedById([In, MarshalAs(UnmanagedType.Struct)] object SignatureBegin, [In, MarshalAs(UnmanagedType.Struct)] object SignatureEnd);
-        [DispId(-4), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), TypeLibFunc((short) 0x40)] [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType="System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
+        [DispId(-4), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), TypeLibFunc(TypeLibFuncFlags.FHidden)] [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType="System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
         public virtual extern IEnumerator GetEnumerator();
     }
 
     /// <summary>
     /// Acts on one functional module: delete, export, import and re-parenting by numeric id.
     /// </summary>
-    [ClassInterface((short) 0), Guid("554EAE53-4F5B-11D5-88F1-00062926BB4F"), DefaultMember("Name"), TypeLibType((short) 2), ComImport]
+    [ClassInterface(ClassInterfaceType.None), Guid("554EAE53-4F5B-11D5-88F1-00062926BB4F"), DefaultMember("Name"), TypeLibType(TypeLibTypeFlags.FCanCreate), ComImport]
     public class FctModuleClass : IFctModule, FctModule
     {
         /// <summary>

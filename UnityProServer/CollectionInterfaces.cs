@@ -19,7 +19,7 @@ namespace UnityProServer
     /// Drops are addressed by a pair of topological and extended numbers rather than by name, and
     /// Item, AddChild, DeleteChild and ReplaceChild all take that pair first.
     /// </summary>
-    [ComImport, Guid("43390B2E-629C-44A0-8267-ECC4AE65E626"), TypeLibType((short) 4160)]
+    [ComImport, Guid("43390B2E-629C-44A0-8267-ECC4AE65E626"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     public interface IDrops : IEnumerable
     {
         /// <summary>
@@ -70,7 +70,7 @@ namespace UnityProServer
         IEnumerator GetEnumerator();
     }
 
-    [ComImport, TypeLibType((short) 4160), DefaultMember("Name"), Guid("2278ED55-C9EF-11D5-A32C-000629A2F326")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable), DefaultMember("Name"), Guid("2278ED55-C9EF-11D5-A32C-000629A2F326")]
     public interface IEfb
     {
         /// <summary>
@@ -81,7 +81,7 @@ namespace UnityProServer
         void ListSubfields([MarshalAs(UnmanagedType.Struct)] out object SubfieldsNamesList, [MarshalAs(UnmanagedType.Struct)] out object SubfieldsTypeNameList, [MarshalAs(UnmanagedType.Struct)] out object SubfieldsTypeCategoryList, [MarshalAs(UnmanagedType.Struct)] out object SubfieldsNatureList);
     }
 
-    [DefaultMember("Count"), Guid("2278ED5A-C9EF-11D5-A32C-000629A2F326"), TypeLibType((short) 4160), ComImport]
+    [DefaultMember("Count"), Guid("2278ED5A-C9EF-11D5-A32C-000629A2F326"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable), ComImport]
     public interface IEfbs : IEnumerable
     {
         /// <summary>
@@ -99,11 +99,11 @@ namespace UnityProServer
         [MethodImpl(MethodImplOptions.InternalCall), DispId(2)]
         object ListModifiedById([In, MarshalAs(UnmanagedType.Struct)] object SignatureBegin, [In, MarshalAs(UnmanagedType.Struct)] object SignatureEnd);
         [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType="System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
-        [DispId(-4), TypeLibFunc((short) 64), MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(-4), TypeLibFunc(TypeLibFuncFlags.FHidden), MethodImpl(MethodImplOptions.InternalCall)]
         IEnumerator GetEnumerator();
     }
 
-    [TypeLibType((short) 4160), DefaultMember("Name"), Guid("554EAE54-4F5B-11D5-88F1-00062926BB4F"), ComImport]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable), DefaultMember("Name"), Guid("554EAE54-4F5B-11D5-88F1-00062926BB4F"), ComImport]
     public interface IFctModule
     {
         [MethodImpl(MethodImplOptions.InternalCall), DispId(3)]
@@ -136,7 +136,7 @@ namespace UnityProServer
     /// Add is marked as the default member, unlike the item interfaces, which mark Name, and the
     /// Efb and IODdt collections, which mark Count.
     /// </summary>
-    [Guid("554EAE52-4F5B-11D5-88F1-00062926BB4F"), DefaultMember("Add"), TypeLibType((short) 4160), ComImport]
+    [Guid("554EAE52-4F5B-11D5-88F1-00062926BB4F"), DefaultMember("Add"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable), ComImport]
     public interface IFctModules : IEnumerable
     {
         [return: MarshalAs(UnmanagedType.Interface)]
@@ -176,7 +176,7 @@ namespace UnityProServer
         void Move([In] int IndexKeyFrom, [In] int IndexKeyTo);
     }
 
-    [DefaultMember("Name"), TypeLibType((short) 4160), Guid("123F4631-CC74-11D5-A32D-000629A2F326"), ComImport]
+    [DefaultMember("Name"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable), Guid("123F4631-CC74-11D5-A32D-000629A2F326"), ComImport]
     public interface IIODdt
     {
         /// <summary>
@@ -187,7 +187,7 @@ namespace UnityProServer
         void ListSubfields([MarshalAs(UnmanagedType.Struct)] out object SubfieldsNamesList, [MarshalAs(UnmanagedType.Struct)] out object SubfieldsTypeNameList, [MarshalAs(UnmanagedType.Struct)] out object SubfieldsTypeCategoryList);
     }
 
-    [Guid("011567B1-CC4C-11D5-A32D-000629A2F326"), DefaultMember("Count"), TypeLibType((short) 4160), ComImport]
+    [Guid("011567B1-CC4C-11D5-A32D-000629A2F326"), DefaultMember("Count"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable), ComImport]
     public interface IIODdts : IEnumerable
     {
         [return: MarshalAs(UnmanagedType.Interface)]
@@ -198,11 +198,11 @@ namespace UnityProServer
         [MethodImpl(MethodImplOptions.InternalCall), DispId(2)]
         object ListModifiedById([In, MarshalAs(UnmanagedType.Struct)] object SignatureBegin, [In, MarshalAs(UnmanagedType.Struct)] object SignatureEnd);
         [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType="System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
-        [TypeLibFunc((short) 64), DispId(-4), MethodImpl(MethodImplOptions.InternalCall)]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden), DispId(-4), MethodImpl(MethodImplOptions.InternalCall)]
         IEnumerator GetEnumerator();
     }
 
-    [DefaultMember("Name"), TypeLibType((short) 4160), Guid("06727041-CC63-11D4-A254-0006290515BB"), ComImport]
+    [DefaultMember("Name"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable), Guid("06727041-CC63-11D4-A254-0006290515BB"), ComImport]
     public interface IIOEvent
     {
         [MethodImpl(MethodImplOptions.InternalCall), DispId(4)]
@@ -227,7 +227,7 @@ namespace UnityProServer
         void CloseEditorControl([MarshalAs(UnmanagedType.BStr)] string bstrHMIRWPasswrd);
     }
 
-    [Guid("DA45CD51-C7A8-11D4-A251-0006290515BB"), DefaultMember("Add"), TypeLibType((short) 4160), ComImport]
+    [Guid("DA45CD51-C7A8-11D4-A251-0006290515BB"), DefaultMember("Add"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable), ComImport]
     public interface IIOEvents : IEnumerable
     {
         /// <summary>
@@ -258,7 +258,7 @@ namespace UnityProServer
         void ImportWithStrategy([In, MarshalAs(UnmanagedType.BStr)] string FileNameToImport, [In, ComAliasName("UnityProServer.epsrImportOption")] epsrImportOption psrImportStrategy = epsrImportOption.psrImportOptionKeepPrevious);
     }
 
-    [Guid("2E487801-819E-41F3-9C93-B3796B4708A6"), TypeLibType((short) 4160), DefaultMember("Name"), ComImport]
+    [Guid("2E487801-819E-41F3-9C93-B3796B4708A6"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable), DefaultMember("Name"), ComImport]
     public interface IModule
     {
         /// <summary>
